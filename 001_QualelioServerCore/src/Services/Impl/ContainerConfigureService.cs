@@ -7,6 +7,7 @@ using NHibernate;
 using Qualelio.Server.Core.Attributes;
 using Qualelio.Server.Core.Exceptions;
 using Qualelio.Server.Core.Utils;
+using IInterceptor = Castle.DynamicProxy.IInterceptor;
 
 namespace Qualelio.Server.Core.Services.Impl;
 
