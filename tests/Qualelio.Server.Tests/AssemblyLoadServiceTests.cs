@@ -3,6 +3,9 @@ using Qualelio.Server.Core.Services.Impl;
 using Qualelio.Server.Core.Utils;
 using Xunit;
 
+// Module assemblies and HttpClient.DefaultProxy are shared by the whole process: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Qualelio.Server.Tests;
 
 public class AssemblyLoadServiceTests {

@@ -1,21 +1,17 @@
 using Qualelio.Server.Core.Models;
+using Qualelio.Server.Example;
 using Xunit;
 
 namespace Qualelio.Server.Tests;
 
 public class FieldValueListTests {
-  private class LookupItem(Guid id) : FieldValueList, ILookupItem {
-    public Guid Id => id;
-    public Guid ContentTypeId => Guid.Empty;
-  }
-
   [Fact]
   public void TypedGettersConvertStoredValues() {
     var id = Guid.NewGuid();
     var fieldValueList = new FieldValueList();
     fieldValueList.SetValue("guid", id);
     fieldValueList.SetValue("text", id.ToString());
-    fieldValueList.SetValue("lookup", new LookupItem(id));
+    fieldValueList.SetValue("lookup", new LookupItem(id, Guid.Empty));
     fieldValueList.SetValue("no", "0");
     fieldValueList.SetValue("yes", "1");
     fieldValueList.SetValue("number", 2.9m);
