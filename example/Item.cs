@@ -45,9 +45,7 @@ namespace Qualelio.Server.Example
         {
             if (value.ValueKind == JsonValueKind.Object && value.TryGetProperty("id", out var id))
             {
-                var contentTypeId = value.TryGetProperty("contentTypeId", out var contentType) ? contentType.GetGuid() : Guid.Empty;
-
-                return new LookupItem(id.GetGuid(), contentTypeId);
+                return new LookupItem(id.GetGuid());
             }
 
             return value;

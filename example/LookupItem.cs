@@ -3,12 +3,12 @@ using Qualelio.Server.Core.Models;
 namespace Qualelio.Server.Example
 {
     /// <summary>
-    /// A referenced item as a lookup field holds it.
+    /// A referenced item as a lookup field holds it: only its id, which GetLookupId reads.
     /// </summary>
-    public class LookupItem(Guid id, Guid contentTypeId) : FieldValueList, ILookupItem
+    public class LookupItem(Guid id) : FieldValueList, ILookupItem
     {
         public Guid Id { get; } = id;
 
-        public Guid ContentTypeId { get; } = contentTypeId;
+        public Guid ContentTypeId => throw new NotSupportedException();
     }
 }

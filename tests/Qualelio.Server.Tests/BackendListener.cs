@@ -32,7 +32,8 @@ public sealed class BackendListener : IDisposable {
       var requestLine = await reader.ReadLineAsync() ?? string.Empty;
       var headerMap = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
       for (var line = await reader.ReadLineAsync(); !string.IsNullOrEmpty(line); line = await reader.ReadLineAsync()) {
-        headerMap[line[..line.IndexOf(':')]] = line[(line.IndexOf(':') + 1)..].Trim();
+        var separatorIndex = line.IndexOf(':');
+        headerMap[line[..separatorIndex]] = line[(separatorIndex + 1)..].Trim();
       }
 
       var body = new char[int.Parse(headerMap.GetValueOrDefault("Content-Length", "0"))];

@@ -11,7 +11,7 @@ public class FieldValueListTests {
     var fieldValueList = new FieldValueList();
     fieldValueList.SetValue("guid", id);
     fieldValueList.SetValue("text", id.ToString());
-    fieldValueList.SetValue("lookup", new LookupItem(id, Guid.Empty));
+    fieldValueList.SetValue("lookup", new LookupItem(id));
     fieldValueList.SetValue("no", "0");
     fieldValueList.SetValue("yes", "1");
     fieldValueList.SetValue("number", 2.9m);
