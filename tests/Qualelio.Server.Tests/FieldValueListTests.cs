@@ -15,6 +15,7 @@ public class FieldValueListTests {
     fieldValueList.SetValue("no", "0");
     fieldValueList.SetValue("yes", "1");
     fieldValueList.SetValue("number", 2.9m);
+    fieldValueList.SetValue("collection", new object[] { "a", null!, 1 });
 
     Assert.Equal(id, fieldValueList.GetValueAsGuid("guid"));
     Assert.Equal(id, fieldValueList.GetValueAsGuid("text"));
@@ -23,6 +24,7 @@ public class FieldValueListTests {
     Assert.False(fieldValueList.GetValueAsBool("no"));
     Assert.True(fieldValueList.GetValueAsBool("yes"));
     Assert.Equal(2, fieldValueList.GetValueAsInt("number"));
+    Assert.Equal(new[] { "a", "1" }, fieldValueList.GetValueAsStringCollection("collection"));
   }
 
   [Fact]

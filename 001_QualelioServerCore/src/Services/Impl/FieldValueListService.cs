@@ -165,7 +165,7 @@ public class FieldValueListService : IFieldValueListService {
 
     if (value is IEnumerable<object> valueCollection) {
       // Null elements are dropped because OfType skips null.
-      return valueCollection.Select(s => s.ToString()).OfType<string>();
+      return valueCollection.Select(s => s?.ToString()).OfType<string>();
     }
 
     throw new InvalidCastException();
