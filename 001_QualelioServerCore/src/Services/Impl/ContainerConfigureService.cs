@@ -16,8 +16,8 @@ public partial class ContainerConfigureService : IContainerConfigureService {
     CheckHelper.CheckNull(builder);
     CheckHelper.CheckNull(serviceList);
 
-    // The database service is shared for the whole container.
-    builder.Register(provider => provider.Resolve<IDatabaseService>())
+    // The database service's session factory is shared for the whole container.
+    builder.Register(provider => provider.Resolve<IDatabaseService>().GetSessionFactory())
       .SingleInstance();
 
     // Each lifetime scope gets its own session, opened on first resolve and shared within that
