@@ -93,7 +93,7 @@ public class AssemblyLoadService : IAssemblyLoadService {
       // Native libraries are loaded first so managed Lib assemblies that bind to them can resolve.
       LoadNativeDllList(libFolderPath);
 
-      IEnumerable<string> unloadedAssemblyFileList = Directory.GetFiles(Path.Combine(libFolderPath), "*.dll").Where(IsAssemblyNotLoaded);
+      IEnumerable<string> unloadedAssemblyFileList = Directory.GetFiles(libFolderPath, "*.dll").Where(IsAssemblyNotLoaded);
       foreach (var @file in unloadedAssemblyFileList) {
         AssemblyLoadContext.Default.LoadFromAssemblyPath(file);
       }
@@ -108,7 +108,7 @@ public class AssemblyLoadService : IAssemblyLoadService {
     if (Directory.Exists(nativeFolder)) {
       // Native files are matched against managed assembly names only, so a native DLL is loaded
       // again on every call.
-      IEnumerable<string> unloadedAssemblyFileList = Directory.GetFiles(Path.Combine(nativeFolder), "*.dll").Where(IsAssemblyNotLoaded);
+      IEnumerable<string> unloadedAssemblyFileList = Directory.GetFiles(nativeFolder, "*.dll").Where(IsAssemblyNotLoaded);
       foreach (var @file in unloadedAssemblyFileList) {
         NativeLibrary.Load(file);
       }
