@@ -119,10 +119,10 @@ public partial class ContainerConfigureService : IContainerConfigureService {
     if (attribute != null) {
       // Interceptors are named after the type given in their attribute; InterceptedBy later looks
       // them up by that same attribute type name.
-      var method = (attribute.ConstructorArguments[0].Value as TypeInfo)!;
+      var interceptorMethodAttribute = (attribute.ConstructorArguments[0].Value as TypeInfo)!;
 
       RegisterType(builder, service)
-        .Named(method.Name, typeof(IInterceptor));
+        .Named(interceptorMethodAttribute.Name, typeof(IInterceptor));
     }
   }
 
@@ -146,7 +146,6 @@ public partial class ContainerConfigureService : IContainerConfigureService {
     return interceptedMethodList
       .SelectMany(m => m.CustomAttributes.Where(IsInterceptorAttribute))
       .GroupBy(attr => attr.AttributeType)
-      .ToList()
       .Select(g => g.Key)
       .ToList();
   }
