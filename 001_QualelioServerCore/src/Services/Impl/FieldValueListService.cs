@@ -129,9 +129,7 @@ public class FieldValueListService : IFieldValueListService {
     }
 
     if (value is JsonElement { ValueKind: JsonValueKind.Object } jsonElement) {
-      var linkObject = JsonSerializer.Deserialize(jsonElement, typeof(Link), _jsonSerializerOptions) as Link ?? throw new InvalidCastException();
-
-      return linkObject;
+      return JsonSerializer.Deserialize<Link>(jsonElement, _jsonSerializerOptions) ?? throw new InvalidCastException();
     }
 
     throw new InvalidCastException();
